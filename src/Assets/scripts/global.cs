@@ -1,0 +1,9 @@
+using UnityEngine;
+
+namespace Assets.scripts
+{
+    public class global
+    {
+        private string audioTimeStr;
+    }
+}
