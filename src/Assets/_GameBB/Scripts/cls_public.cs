@@ -43,6 +43,7 @@ public class cls_public : MonoBehaviour {
 	void Start ()
 	{
 		_stateFinish = false;
+		Time.timeScale = 1;
 		PlayerPrefs.SetInt ("isQuit", 0);
 		PlayerPrefs.SetInt ("isPause", 0);
 		
