@@ -39,6 +39,7 @@ public class cls_help : MonoBehaviour {
 			_lengt_move = 0f;
 			_startInput = Input.mousePosition.y;
 			PlayerPrefs.SetInt("move",1);
+			_stateMove = false;
 		}
 		if (Input.GetMouseButtonUp (0)) {
 			_stopInput = 0;
