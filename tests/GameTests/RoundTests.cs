@@ -80,6 +80,7 @@ public class RoundTests : Game
 		End(150000);
 		Engine.Wait(4);
 		Assert.Contains("dlg_finish", Drawn("Box"));
+		Assert.Equal("music_win", GameObject.Find("Main Camera").audio.clip.name);
 		Engine.Wait(26.1f);
 		Assert.Equal("menu", Scene);
 	}

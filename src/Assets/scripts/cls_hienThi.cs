@@ -281,7 +281,7 @@ public class cls_hienThi : MonoBehaviour {
 					Application.LoadLevel("menu");
 				}
 				GUI.EndGroup();
-			}else{
+			}else if(!PlayerPrefs.GetInt("isFinish").Equals(2)){
 				PlayerPrefs.SetInt("isFinish",0);
 			}
 		}
