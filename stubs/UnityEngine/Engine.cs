@@ -212,7 +212,7 @@ namespace UnityEngine
 
 	public static class PlayerPrefs
 	{
-		public static string path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "GameBB", "playerprefs.txt");
+		public static string path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData, Environment.SpecialFolderOption.DoNotVerify), "GameBB", "playerprefs.txt");
 		static Dictionary<string, object> prefs;
 
 		static Dictionary<string, object> Prefs => prefs ??= File.Exists(path)
