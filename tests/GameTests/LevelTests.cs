@@ -44,6 +44,14 @@ public class LevelTests : Game
 		return d - Nv.daymoc;
 	}
 
+	static void Blow()
+	{
+		while (!Nv.vacham)
+			Engine.Frame();
+		Click("boom");
+		Back();
+	}
+
 	[Fact]
 	public void EachLevelPlacesItsMapsItems()
 	{
@@ -109,6 +117,39 @@ public class LevelTests : Game
 		x = mouse.position.x;
 		Engine.Wait(1);
 		Assert.InRange(mouse.position.x, x + 0.99f, x + 1.01f);
+	}
+
+	[Fact]
+	public void DynamiteBlowsUpTheHeldItemAndNothingOfItIsPaidLater()
+	{
+		PlayerPrefs.SetInt("shop_boom", 1);
+		Level(8);
+		Assert.Equal("1", Text("countBoom"));
+		GameObject gold = At(405, 344);
+		Throw(11.8f);
+		Blow();
+		Assert.False(gold);
+		Assert.Equal("0", Text("countBoom"));
+		Assert.Equal(0, GameObject.Find("boom").transform.localScale.x);
+		Throw(36.4f);
+		Back();
+		Engine.Wait(2);
+		Assert.Equal(0, Money);
+	}
+
+	[Fact]
+	public void ABlownUpClockAddsNoTimeLater()
+	{
+		PlayerPrefs.SetInt("shop_boom", 1);
+		Level(2);
+		Throw(4.4f);
+		Blow();
+		float t = Nv.thoigian;
+		Throw(24);
+		Back();
+		Engine.Wait(2);
+		Assert.Equal(100, Money);
+		Assert.True(Nv.thoigian < t);
 	}
 
 	[Fact]

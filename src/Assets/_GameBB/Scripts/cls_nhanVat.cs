@@ -204,6 +204,8 @@ public class cls_nhanVat : MonoBehaviour {
 										Object.DestroyObject(_script_singlehook.obj);
 									}
 									PlayerPrefs.SetInt ("nemBoom", 0);
+									PlayerPrefs.SetInt ("diemCong", 0);
+									PlayerPrefs.SetInt ("congThoiGian", 0);
 									_nemBoom.SetBool("isNemBoom",false);
 									thoigianNemBoom = 0;
 								}
