@@ -153,6 +153,26 @@ public class LevelTests : Game
 	}
 
 	[Fact]
+	public void ABlownUpLuckyBagGivesNoBombOrStrengthLater()
+	{
+		cls_tuiMayMan bag;
+		do
+		{
+			PlayerPrefs.SetInt("_loadLevel", 0);
+			PlayerPrefs.SetInt("shop_boom", 1);
+			Level(5);
+			bag = At(600, 382).GetComponent<cls_tuiMayMan>();
+		} while (bag.giatri == "diem");
+		Throw(39.6f);
+		Blow();
+		Throw(5.2f);
+		Back();
+		Engine.Wait(2);
+		Assert.Equal(0, PlayerPrefs.GetInt("boom"));
+		Assert.Equal(1, Nv.sucmanh);
+	}
+
+	[Fact]
 	public void TntTakesItsNeighbours()
 	{
 		Level(8);

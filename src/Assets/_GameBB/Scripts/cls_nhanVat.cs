@@ -206,6 +206,8 @@ public class cls_nhanVat : MonoBehaviour {
 									PlayerPrefs.SetInt ("nemBoom", 0);
 									PlayerPrefs.SetInt ("diemCong", 0);
 									PlayerPrefs.SetInt ("congThoiGian", 0);
+									PlayerPrefs.SetInt ("congBoom", 0);
+									_script_singlehook.sucmanh = false;
 									_nemBoom.SetBool("isNemBoom",false);
 									thoigianNemBoom = 0;
 								}
