@@ -63,7 +63,7 @@ namespace UnityEngine
 		float shotTime;
 		public bool mute, loop;
 		public float time;
-		public AudioClip shot; // the clip that PlayOneShot is sounding
+		AudioClip shot; // the clip that PlayOneShot is sounding
 
 		public AudioClip clip
 		{

@@ -24,7 +24,6 @@ namespace UnityEngine
 			float distance = (target - current).magnitude;
 			return distance <= maxDistanceDelta ? target : current + (target - current) * (maxDistanceDelta / distance);
 		}
-		public override string ToString() => "(" + x + ", " + y + ", " + z + ")";
 	}
 
 	public struct Quaternion

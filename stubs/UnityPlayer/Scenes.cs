@@ -64,7 +64,13 @@ public static class Scenes
 		return g;
 	}
 
-	static Texture2D Tex(string name, int width, int height) => new Texture2D(name, width, height);
+	// Sets each named field of a script to a blank texture of that name.
+	static void Textures(MonoBehaviour script, int width, int height, params string[] fields)
+	{
+		foreach (string field in fields)
+			script.GetType().GetField(field).SetValue(script, new Texture2D(field, width, height));
+	}
+
 	static AudioClip Clip(string name) => new AudioClip(name, 1);
 
 	// Every scene: the camera with cls_public, built first, and the music.
@@ -78,12 +84,7 @@ public static class Scenes
 			music.AddComponent<AudioSource>().clip = Clip(clip);
 		cls_public p = camera.AddComponent<cls_public>();
 		p.music = music;
-		p.bt_play1 = Tex("bt_play1", 100, 100);
-		p.bt_play2 = Tex("bt_play2", 100, 100);
-		p.bt_reply1 = Tex("bt_reply1", 100, 100);
-		p.bt_reply2 = Tex("bt_reply2", 100, 100);
-		p.bt_mainmenu1 = Tex("bt_mainmenu1", 100, 100);
-		p.bt_mainmenu2 = Tex("bt_mainmenu2", 100, 100);
+		Textures(p, 100, 100, "bt_play1", "bt_play2", "bt_reply1", "bt_reply2", "bt_mainmenu1", "bt_mainmenu2");
 		p.music_win = Clip("music_win");
 		p.music_lose = Clip("music_lose");
 	}
@@ -101,9 +102,7 @@ public static class Scenes
 	{
 		Camera();
 		cls_level level = Obj("level", 0, 0).AddComponent<cls_level>();
-		level.bt_lock = Tex("bt_lock", 90, 70);
-		level.bt_unlock0 = Tex("bt_unlock0", 90, 70);
-		level.bt_unlock1 = Tex("bt_unlock1", 90, 70);
+		Textures(level, 90, 70, "bt_lock", "bt_unlock0", "bt_unlock1");
 		Button("btn_back", -3.4f, 2, "menu");
 	}
 
@@ -138,10 +137,8 @@ public static class Scenes
 	{
 		Camera();
 		cls_shop shop = Obj("shop", 0, 0).AddComponent<cls_shop>();
-		foreach (string item in new[] { "giatrida", "giatrikimcuong", "dongho", "sucmanh", "shop_boom", "mayman" })
-			typeof(cls_shop).GetField(item).SetValue(shop, Tex(item, 80, 50));
-		shop.btn_buy1 = Tex("btn_buy1", 80, 40);
-		shop.btn_buy2 = Tex("btn_buy2", 80, 40);
+		Textures(shop, 80, 50, "giatrida", "giatrikimcuong", "dongho", "sucmanh", "shop_boom", "mayman");
+		Textures(shop, 80, 40, "btn_buy1", "btn_buy2");
 		shop._go_msg = Sprite("msg", -2, 0.5f, 300, 200);
 		shop.msg = Enumerable.Range(0, 6).Select(i => new Sprite("msg" + i, 300, 200)).ToArray();
 		shop.cheer0 = new Sprite("cheer0", 300, 200);
@@ -185,12 +182,10 @@ public static class Scenes
 		nhanVat.effect_sucmanh = sucmanh;
 		nhanVat._audio_clips = new[] { Clip("rope"), Clip("boom"), Clip("drag") };
 		cls_hienThi hienThi = player.AddComponent<cls_hienThi>();
-		foreach (string dialog in new[] { "dlg_finish", "dlg_win1", "dlg_lose", "dlg_win2", "dlg_win3", "bg_score", "btn_ok" })
-			typeof(cls_hienThi).GetField(dialog).SetValue(hienThi, Tex(dialog, 300, 200));
-		hienThi.btnYes = Tex("btnYes", 100, 50);
-		hienThi.btnNo = Tex("btnNo", 100, 50);
-		hienThi.txt_score = Tex("txt_score", 200, 40);
-		hienThi.textureBoom = Tex("textureBoom", 40, 40);
+		Textures(hienThi, 300, 200, "dlg_finish", "dlg_win1", "dlg_lose", "dlg_win2", "dlg_win3", "bg_score", "btn_ok");
+		Textures(hienThi, 100, 50, "btnYes", "btnNo");
+		Textures(hienThi, 200, 40, "txt_score");
+		Textures(hienThi, 40, 40, "textureBoom");
 		hienThi.music_win = Clip("music_win");
 		hienThi.music_lose = Clip("music_lose");
 		hienThi.music_money = Clip("music_money");
