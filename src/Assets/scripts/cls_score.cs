@@ -2,8 +2,6 @@ using UnityEngine;
 using System.Collections.Generic;
 
 public class cls_score : MonoBehaviour {
-	public Font _font;
-	private Color _color;
 	// moi dong "diem\tten", diem cao nhat truoc
 	public string[] _arrScore(){
 		List<string> list = new List<string>();
@@ -18,22 +16,10 @@ public class cls_score : MonoBehaviour {
 		return list.ToArray();
 	}
 	void OnGUI(){
-		_color = new Color(130f/255f,58f/255f,0);
 		string[] arr = _arrScore();
 		for(int i = 0; i < arr.Length; i++){
 			string[] diem = arr[i].Split('\t');
-			GUI.Label(new Rect(Screen.width * 0.3f, Screen.height * 0.2f + i * 36, Screen.width * 0.4f, 36), (i + 1).ToString() + ". " + diem[1] + "   " + diem[0], styleScore());
+			GUI.Label(new Rect(Screen.width * 0.3f, Screen.height * 0.2f + i * 36, Screen.width * 0.4f, 36), (i + 1).ToString() + ". " + diem[1] + "   " + diem[0], new GUIStyle{fontSize = 23, fontStyle = FontStyle.Bold});
 		}
-	}
-	private GUIStyle styleScore(){
-		return new GUIStyle{
-			alignment = TextAnchor.MiddleLeft,
-			fontStyle = FontStyle.Bold,
-			fontSize = 23,
-			font = _font,
-			normal ={
-				textColor = _color,
-			}
-		};
 	}
 }
