@@ -1,6 +1,7 @@
 // Stand-in for Unity's player: opens the first scene and runs the frame loop on commands read from standard input.
 using System;
 using System.Globalization;
+using System.Linq;
 using UnityEngine;
 
 public static class Program
@@ -41,5 +42,11 @@ public static class Program
 		}
 		foreach ((string kind, string text, Rect rect) in GUI.drawn)
 			Console.WriteLine("  gui " + kind + " \"" + text + "\" " + rect);
+		foreach (AudioSource a in Engine.objects.SelectMany(g => g.GetComponents<AudioSource>()).Where(a => a.sounding != null))
+			Console.WriteLine("  sound " + a.gameObject.name + " " + a.sounding.name + (a.mute ? " muted" : ""));
+		if (AudioListener.pause)
+			Console.WriteLine("  sound paused");
+		if (AudioListener.volume == 0)
+			Console.WriteLine("  sound volume 0");
 	}
 }
