@@ -212,7 +212,7 @@ public static class Scenes
 		GameObject g = Engine.Prefab(new GameObject(kind) { tag = kind });
 		g.AddComponent<SpriteRenderer>().sprite = new Sprite(kind, radius * 200, radius * 200);
 		g.AddComponent<Rigidbody2D>().isKinematic = true;
-		g.AddComponent<AudioSource>();
+		g.AddComponent<AudioSource>().clip = Clip("vacham");
 		if (kind == "tnt")
 		{
 			g.AddComponent<BoxCollider2D>().size = new Vector2(0.4f, 0.4f);

@@ -231,9 +231,13 @@ public class LevelTests : Game
 		AudioSource music = GameObject.Find("Main Camera").audio;
 		Assert.Equal("playmusic", music.clip.name);
 		Assert.True(music.isPlaying);
+		GameObject gold = At(350, 300);
 		Throw(0);
 		AudioSource rope = GameObject.Find("Player").audio;
 		Assert.Equal("rope", rope.clip.name);
 		Assert.True(rope.isPlaying);
+		while (!Nv.vacham)
+			Engine.Frame();
+		Assert.True(gold.audio.isPlaying);
 	}
 }
