@@ -73,14 +73,14 @@ public static class Scenes
 
 	static AudioClip Clip(string name) => new AudioClip(name, 1);
 
-	// Every scene: the camera with cls_public, built first, and the music.
+	// Every scene: the camera with cls_public, built first, and the music, whose first source is the shop's buy sound.
 	static void Camera()
 	{
 		GameObject camera = Obj("Main Camera", 0, 0, "MainCamera");
 		camera.AddComponent<Camera>();
 		camera.AddComponent<AudioSource>();
 		GameObject music = Obj("music", 0, 0, "music");
-		foreach (string clip in new[] { "bgmusic", "playmusic", "buy" })
+		foreach (string clip in new[] { "buy", "bgmusic", "playmusic" })
 			music.AddComponent<AudioSource>().clip = Clip(clip);
 		cls_public p = camera.AddComponent<cls_public>();
 		p.music = music;

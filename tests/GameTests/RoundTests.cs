@@ -99,6 +99,8 @@ public class RoundTests : Game
 		PlayerPrefs.SetInt("score", price);
 		Click("btn_buy1");
 		Assert.Equal(("0", 1), (Text("money"), PlayerPrefs.GetInt(items[0])));
+		AudioSource buy = GameObject.Find("music").audio;
+		Assert.Equal(("buy", true, false), (buy.clip.name, buy.isPlaying, buy.mute));
 	}
 
 	[Fact]
