@@ -71,9 +71,9 @@ namespace UnityEngine
 			set { if (value != _clip) Stop(); _clip = value; }
 		}
 
-		public bool isPlaying => playing || shot != null;
 		// The clip that sounds now: the one-shot's, else the source's own while it plays.
 		public AudioClip sounding => shot ?? (playing ? _clip : null);
+		public bool isPlaying => sounding != null;
 		public void Play() => playing = _clip != null;
 		public void PlayOneShot(AudioClip clip) { shot = clip; shotTime = 0; }
 		public void Stop() { playing = false; shot = null; time = 0; }

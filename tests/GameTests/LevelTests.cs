@@ -236,8 +236,7 @@ public class LevelTests : Game
 		AudioSource rope = GameObject.Find("Player").audio;
 		Assert.Equal("rope", rope.clip.name);
 		Assert.True(rope.isPlaying);
-		while (!Nv.vacham)
-			Engine.Frame();
+		Pull();
 		Assert.True(gold.audio.isPlaying);
 	}
 }
