@@ -108,6 +108,20 @@ public class LevelTests : Game
 		Assert.Equal(bag.giatri == "boom" ? 1 : 0, PlayerPrefs.GetInt("boom"));
 		Assert.Equal(bag.giatri == "sucmanh" ? 2 : 1, Nv.sucmanh);
 
+		// With two bags, the one hooked pays its own draw, not the first bag's.
+		Level(5);
+		GameObject first = At(600, 382), prefab = GameObject.Find("map").GetComponent<cls_loadMap>().obj.First(o => o.name == "tuimayman");
+		first.transform.position = new Vector3(9, 9, 0);
+		cls_tuiMayMan hooked = ((GameObject)Object.Instantiate(prefab, new Vector3(2.5f, -1.62f, 0), Quaternion.identity)).GetComponent<cls_tuiMayMan>();
+		Engine.Frame();
+		first.GetComponent<cls_tuiMayMan>().giatri = "boom";
+		(hooked.giatri, hooked.diem) = ("diem", 222);
+		int money = Money, bombs = PlayerPrefs.GetInt("boom");
+		Throw(39.6f);
+		Back();
+		Engine.Wait(2);
+		Assert.Equal((money + 222, bombs), (Money, PlayerPrefs.GetInt("boom")));
+
 		Level(6);
 		Transform mouse = At(372, 174).transform;
 		float x = mouse.position.x;

@@ -59,7 +59,7 @@ public class cls_singlehook : MonoBehaviour {
 					
 					if (obj.tag.Equals("tuimayman"))
 					{
-						cls_tuiMayMan script_tuimayman = GameObject.FindGameObjectWithTag("tuimayman").GetComponent<cls_tuiMayMan>();
+						cls_tuiMayMan script_tuimayman = obj.GetComponent<cls_tuiMayMan>();
 	
 						switch (script_tuimayman.giatri)
 						{
@@ -182,7 +182,7 @@ public class cls_singlehook : MonoBehaviour {
 			diem = 7;
 			break;			
 		case "tuimayman":
-			cls_tuiMayMan t = GameObject.FindGameObjectWithTag("tuimayman").GetComponent<cls_tuiMayMan>();
+			cls_tuiMayMan t = other.gameObject.GetComponent<cls_tuiMayMan>();
 			gt = t.giatri;
 			diem = t.diem;
 			khoiluong = t.khoiluong;
