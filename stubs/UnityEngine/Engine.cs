@@ -91,11 +91,14 @@ namespace UnityEngine
 			Input.up = false;
 		}
 
-		public static void Key(KeyCode key)
+		// Holds the key down for a number of frames: it goes down in the first.
+		public static void Key(KeyCode key, int frames = 1)
 		{
-			Input.held = key;
+			Input.keyDown = key;
 			Frame();
-			Input.held = null;
+			Input.keyDown = null;
+			for (int i = 1; i < frames; i++)
+				Frame();
 		}
 
 		public static void Type(string text)
@@ -203,11 +206,11 @@ namespace UnityEngine
 		public static Vector3 mousePosition;
 		internal static bool down, up;
 		internal static Vector2 pressed; // where the mouse went down, in GUI pixels
-		internal static KeyCode? held;
+		internal static KeyCode? keyDown; // the key that went down this frame
 		internal static string typed = "";
 		public static bool GetMouseButtonDown(int button) => down;
 		public static bool GetMouseButtonUp(int button) => up;
-		public static bool GetKey(KeyCode key) => held == key;
+		public static bool GetKeyDown(KeyCode key) => keyDown == key;
 	}
 
 	public static class PlayerPrefs

@@ -99,7 +99,7 @@ public class cls_public : MonoBehaviour {
 		_w_tyle = Screen.width / 800f;
 		_h_tyle = Screen.height / 480f;
 		
-		if (Input.GetKey (KeyCode.Escape))
+		if (Input.GetKeyDown (KeyCode.Escape))
 		{
 			PlayerPrefs.SetInt("isQuit",1);
 		}
