@@ -74,7 +74,8 @@ namespace UnityEngine
 		// The clip that sounds now: the one-shot's, else the source's own while it plays.
 		public AudioClip sounding => shot ?? (playing ? _clip : null);
 		public bool isPlaying => sounding != null;
-		public void Play() => playing = _clip != null;
+		// Starts the clip from time; a source that is playing starts it again from the beginning.
+		public void Play() { if (playing) time = 0; playing = _clip != null; }
 		public void PlayOneShot(AudioClip clip) { shot = clip; shotTime = 0; }
 		public void Stop() { playing = false; shot = null; time = 0; }
 

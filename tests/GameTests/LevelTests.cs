@@ -252,5 +252,8 @@ public class LevelTests : Game
 		Assert.True(rope.isPlaying);
 		Pull();
 		Assert.True(gold.audio.isPlaying);
+		Back();
+		Engine.Wait(0.5f);
+		Assert.True(GameObject.Find("audiomoney").audio.time > 0.4f);
 	}
 }

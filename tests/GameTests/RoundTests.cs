@@ -63,6 +63,10 @@ public class RoundTests : Game
 		End(900);
 		Engine.Wait(4);
 		Assert.Contains("dlg_lose", Drawn("Group"));
+		AudioSource jingle = Miner.audio;
+		float t = jingle.time;
+		Engine.Frame();
+		Assert.True(jingle.time > t);
 		Click("YES");
 		Engine.Frame();
 		Assert.Equal(("level2", 300), (Scene, PlayerPrefs.GetInt("score")));

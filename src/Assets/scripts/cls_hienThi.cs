@@ -84,7 +84,7 @@ public class cls_hienThi : MonoBehaviour {
 			_play_audiomoney+=Time.deltaTime;
 			if(script.thoigian>0){
 				//play music
-				if (_play_audiomoney <= music_money.length) {
+				if (_play_audiomoney <= music_money.length && !_audioMoney.isPlaying) {
 					_audioMoney.Play();
 				}
 				vitridiemcong+=Time.deltaTime*110;
@@ -151,7 +151,9 @@ public class cls_hienThi : MonoBehaviour {
 			_play_audiofinish+=Time.deltaTime;
 			_audiosource.clip=music_lose;
 			if(_play_audiofinish<=music_lose.length){
-				_audiosource.Play();
+				if(!_audiosource.isPlaying){
+					_audiosource.Play();
+				}
 			}else{
 				_audiosource.Stop();
 			}
