@@ -97,8 +97,7 @@ namespace UnityEngine
 			Input.keyDown = key;
 			Frame();
 			Input.keyDown = null;
-			for (int i = 1; i < frames; i++)
-				Frame();
+			Wait((frames - 1) * 0.02f);
 		}
 
 		public static void Type(string text)
