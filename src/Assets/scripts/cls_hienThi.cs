@@ -68,7 +68,7 @@ public class cls_hienThi : MonoBehaviour {
 		_audioMoney=GameObject.FindGameObjectWithTag("audiomoney").GetComponent<AudioSource>();
 	}
 	void Update () {
-		_txt_level.text = idLevel.ToString().PadLeft(2,'0');
+		_txt_level.text = idLevel.PadLeft(2,'0');
 		_txt_finish.text=PlayerPrefs.GetInt(Application.loadedLevelName).ToString();
 		_txt_money.text=PlayerPrefs.GetInt("score").ToString();
 		_txt_time.text=Mathf.RoundToInt(script.thoigian).ToString().PadLeft(2,'0');
@@ -78,8 +78,8 @@ public class cls_hienThi : MonoBehaviour {
 
 
 	void OnGUI(){
-		_w_tyle=(float)Screen.width/800f;
-		_h_tyle=(float)Screen.height/480f;
+		_w_tyle=Screen.width/800f;
+		_h_tyle=Screen.height/480f;
 		if(boolcongdiem){
 			_play_audiomoney+=Time.deltaTime;
 			if(script.thoigian>0){
@@ -255,7 +255,7 @@ public class cls_hienThi : MonoBehaviour {
 	void showDialogSaveScore(){
 		int isSaveScore = PlayerPrefs.GetInt("saveScore");
 		if(isSaveScore.Equals(1)){
-			if(PlayerPrefs.GetInt("score")>int.Parse(_score._arrScore()[0].ToString().Split('\t')[0])){
+			if(PlayerPrefs.GetInt("score")>int.Parse(_score._arrScore()[0].Split('\t')[0])){
 				PlayerPrefs.SetInt("_loadLevel",0);
 				GUI.depth = 0;
 				float w = 320*_w_tyle;
