@@ -166,8 +166,6 @@ public class cls_shop : MonoBehaviour
 		int btnNext = PlayerPrefs.GetInt ("btnNext");
 		if (btnNext.Equals (0)) {
 			
-			float txtX = Screen.width * 0.16f;
-			float txtY= Screen.height* 0.25f;
 			switch (text){
 			case 0:
 				// shop boom
@@ -225,7 +223,6 @@ public class cls_shop : MonoBehaviour
 					switch(j)
 					{
 					case 0:
-						float _w = giatrikimcuong.width*_w_tyle;
 						float _h = giatrikimcuong.height*_h_tyle;
 						switch(i)
 						{

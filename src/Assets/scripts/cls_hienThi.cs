@@ -204,8 +204,6 @@ public class cls_hienThi : MonoBehaviour {
 				GUI.Box (new Rect (Screen.width/2-w*countdown/6, Screen.height/2-h*countdown/6, w*countdown/3, h*countdown/3), string.Empty, style(dlg_finish));
 			}else if(countdown<30){
 				countdown+=0.02f;
-				float a = w*3.4f/3;
-				float b = h*3.4f/3;
 				
 				GUI.Box (new Rect (Screen.width/2-w*3.4f/6,Screen.height/2-h*3.4f/6,w*3.4f/3,h*3.4f/3),string.Empty,style(dlg_finish));
 			}else{
@@ -234,8 +232,6 @@ public class cls_hienThi : MonoBehaviour {
 			if(countdown<6){
 				if(countdown>3.4f){
 					countdown+=0.02f;
-					float a = w*3.4f/3;
-					float b = h*3.4f/3;
 					GUI.Box (new Rect (Screen.width/2-w*3.4f/6,Screen.height/2-h*3.4f/6,w*3.4f/3,h*3.4f/3),string.Empty,style(dlg_win));
 				}else{
 					countdown+=0.02f;
