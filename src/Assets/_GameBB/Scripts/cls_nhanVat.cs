@@ -148,9 +148,7 @@ public class cls_nhanVat : MonoBehaviour {
 			} else {
 				Time.timeScale = 1;
 				
-				cls_singlehook singlhook = moc.GetComponent<cls_singlehook> ();
-			
-				vacham = singlhook.vacham;
+				vacham = _script_singlehook.vacham;
 				thoigian -= Time.deltaTime;
 				if (!action) {
 					
@@ -399,10 +397,6 @@ public class cls_nhanVat : MonoBehaviour {
 	
 	int _idLevel()
 	{
-		int _result = 0;
-		
-		_result = int.Parse(Application.loadedLevelName.Remove(0,5));
-		
-		return _result;
+		return int.Parse(Application.loadedLevelName.Remove(0,5));
 	}
 }

@@ -43,8 +43,7 @@ public class cls_singlehook : MonoBehaviour {
 			{
 				if (!obj.tag.Equals ("tnt")) {
 					animator.SetBool("is_vacham",true);
-					cls_nhanVat t = nhanvat.GetComponent<cls_nhanVat> ();
-					goc = t.goc;
+					goc = script_nhanvat.goc;
 					float radian = goc * Mathf.PI / 180f;
 					if (_audio_vacham) {
 						_audio.Play();
