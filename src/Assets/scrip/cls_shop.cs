@@ -398,9 +398,9 @@ public class cls_shop : MonoBehaviour
 		
 	}
 	
-	private GUIStyle styleButton(Texture2D name)
+	private GUIStyle styleButton(Texture2D texture)
 	{
-		return new GUIStyle(){ normal = {background = name}};
+		return new GUIStyle(){ normal = {background = texture}};
 	}
 	
 	private GUIStyle styleBt_buy()
