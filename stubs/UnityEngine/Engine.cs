@@ -91,13 +91,12 @@ namespace UnityEngine
 			Input.up = false;
 		}
 
-		// Holds the key down for a number of frames: it goes down in the first.
-		public static void Key(KeyCode key, int frames = 1)
+		// The key goes down in one frame.
+		public static void Key(KeyCode key)
 		{
 			Input.keyDown = key;
 			Frame();
 			Input.keyDown = null;
-			Wait((frames - 1) * 0.02f);
 		}
 
 		public static void Type(string text)

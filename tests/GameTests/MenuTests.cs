@@ -82,7 +82,8 @@ public class MenuTests : Game
 	[Fact]
 	public void EscapeInMenuAsksForTheExitDialogThenCancelsIt()
 	{
-		Engine.Key(KeyCode.Escape, 2);
+		Engine.Key(KeyCode.Escape);
+		Engine.Frame();
 		Engine.Key(KeyCode.Escape);
 		Assert.Equal(new[] { "showDialogGame", "cancelDialog" }, AndroidJavaObject.calls);
 		Assert.Equal("menu", Scene);
