@@ -83,7 +83,6 @@ public class MenuTests : Game
 	public void EscapeInMenuAsksForTheExitDialogThenCancelsIt()
 	{
 		Engine.Key(KeyCode.Escape);
-		Engine.Frame();
 		Engine.Key(KeyCode.Escape);
 		Assert.Equal(new[] { "showDialogGame", "cancelDialog" }, AndroidJavaObject.calls);
 		Assert.Equal("menu", Scene);
